@@ -107,6 +107,16 @@ namespace ArchivalPreservation.Tests
                 Find<Button>(mainForm, "buttonDownload").PerformClick();
                 Assert.Equal("", state.Text);
 
+                File.WriteAllText(Path.Combine(archives, "slot3.sav"), "third");
+                File.Delete(Path.Combine(archives, "slot1.sav"));
+                Find<Button>(mainForm, "buttonRefresh").PerformClick();
+                Assert.Equal(new[] { "slot2.sav", "slot3.sav" }, archiveNames.Items.Cast<string>().OrderBy(n => n));
+
+                File.Delete(Path.Combine(archives, "slot3.sav"));
+                archiveNames.SelectedItem = "slot3.sav";
+                Find<Button>(mainForm, "buttonDownload").PerformClick();
+                Assert.True(TestFiles.WaitFor(() => state.Text == "服务器上没有 slot3.sav"), state.Text);
+
                 archiveNames.SelectedItem = "slot2.sav";
                 Find<Button>(mainForm, "buttonDownload").PerformClick();
                 Assert.True(TestFiles.WaitFor(() => state.Text.StartsWith("已保存到")), state.Text);
