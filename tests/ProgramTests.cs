@@ -127,6 +127,7 @@ namespace ArchivalPreservation.Tests
         [Fact]
         public void LogOn_RefusedOrUnreachable_StaysOpenWithCause()
         {
+            // The settings now name a free port, where no server listens yet.
             Assert.NotEqual(0, port);
             using (MainForm mainForm = new MainForm(new[] { "1", "alice", "70" }))
             using (LoginForm loginForm = NewLogin(RapidEngineFactory.CreatePassiveEngine(), mainForm, "secret"))
