@@ -14,7 +14,7 @@ namespace ArchivalPreservation.Tests
     {
         private readonly string archives = TestFiles.NewFolder();
         private readonly string gameStore = TestFiles.NewFolder();
-        private readonly string iniFile = Gameli.父目录() + "\\config\\AltenexGameLj.vdf";
+        private readonly string iniFile = GlobalSet.inilj.path;
         private Process server;
 
         public void Dispose()
@@ -89,8 +89,7 @@ namespace ArchivalPreservation.Tests
             File.WriteAllText(Path.Combine(archives, "slot1.sav"), "first");
             byte[] archive = Enumerable.Range(0, 150000).Select(i => (byte)(i * 7)).ToArray();
             File.WriteAllBytes(Path.Combine(archives, "slot2.sav"), archive);
-            Directory.CreateDirectory(Path.GetDirectoryName(iniFile.Replace('\\', '/')));
-            File.WriteAllText(iniFile, "[GameStore]\nGameStore=" + gameStore + "/\n");
+            TestFiles.WriteGameStoreIni("[GameStore]\nGameStore=" + gameStore + "/\n");
             server = StartServer(archives, port, out _);
             VelviDexNAME.UserID = "alice";
             IRapidPassiveEngine engine = RapidEngineFactory.CreatePassiveEngine();

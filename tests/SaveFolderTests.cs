@@ -10,9 +10,7 @@ namespace ArchivalPreservation.Tests
         [Fact]
         public void SaveFolder_MapsGameIds()
         {
-            string iniFile = Gameli.父目录() + "\\config\\AltenexGameLj.vdf";
-            Directory.CreateDirectory(Path.GetDirectoryName(iniFile.Replace('\\', '/')));
-            File.WriteAllText(iniFile, "; the platform's folders\n[GameStore]\n GameStore = D:\\Games\\ \n");
+            string iniFile = TestFiles.WriteGameStoreIni("; the platform's folders\n[GameStore]\n GameStore = D:\\Games\\ \n");
             try
             {
                 Assert.Equal("D:\\Games\\qnptmapps\\common\\DyingLightGame\\", 游戏存档路径.ID("70"));

@@ -23,6 +23,17 @@ namespace ArchivalPreservation.Tests
         }
 
         /// <summary>
+        /// Writes the platform's INI of game folders where GlobalSet reads it; returns its path.
+        /// </summary>
+        public static string WriteGameStoreIni(string text)
+        {
+            string iniFile = GlobalSet.inilj.path;
+            Directory.CreateDirectory(Path.GetDirectoryName(iniFile.Replace('\\', '/')));
+            File.WriteAllText(iniFile, text);
+            return iniFile;
+        }
+
+        /// <summary>
         /// Starts a program built beside the tests, with its output read by the test.
         /// </summary>
         public static Process Start(string exe, string arguments, string windowList = null)
