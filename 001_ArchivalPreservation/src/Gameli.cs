@@ -30,10 +30,16 @@ namespace ArchivalPreservation
                 rkl.Close();
 
                 // CreateSubKey creates the key if it is absent; a missing "Route" value then
-                // throws and lands in the catch.
+                // throws and lands in the catch, after the key is closed.
                 RegistryKey rk = Registry.ClassesRoot.CreateSubKey("altenex\\DefaultIcon");
-                pz = rk.GetValue("Route").ToString();
-                rk.Close();
+                try
+                {
+                    pz = rk.GetValue("Route").ToString();
+                }
+                finally
+                {
+                    rk.Close();
+                }
 
                 return pz.ToString();
 

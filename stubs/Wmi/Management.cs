@@ -1,7 +1,7 @@
 // Stand-in for WMI (System.Management), which Mono leaves unimplemented. It holds only the types
 // and members that VelviDex's Hardwareinformation calls, and answers each WMI class that it asks
 // for from this machine's own facts (Environment, /proc, /sys, /etc/os-release). A fact the
-// machine does not have is left null.
+// machine does not have is left null. It holds no native handles, so Dispose has nothing to free.
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
@@ -10,7 +10,7 @@ using System.Net.NetworkInformation;
 
 namespace System.Management
 {
-    public class ManagementClass
+    public class ManagementClass : IDisposable
     {
         private readonly string className;
 
@@ -23,9 +23,13 @@ namespace System.Management
         {
             return new ManagementObjectCollection(className);
         }
+
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private readonly string className;
 
@@ -43,9 +47,13 @@ namespace System.Management
         {
             return new ManagementObjectCollection(className);
         }
+
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private readonly List<ManagementObject> instances = new List<ManagementObject>();
 
@@ -125,6 +133,10 @@ namespace System.Management
         public IEnumerator GetEnumerator()
         {
             return instances.GetEnumerator();
+        }
+
+        public void Dispose()
+        {
         }
     }
 

@@ -20,9 +20,8 @@ namespace ArchivalPreservation.Core
                 // firstInstance false.
                 using (new System.Threading.Mutex(true, Application.ProductName, out firstInstance))
                 {
-                    // At least three arguments are read below; fewer than three throws, and the
-                    // empty catch ends the program silently.
-                    if (args.Length < 1)
+                    // Three arguments are read below; with fewer the program ends at once.
+                    if (args.Length < 3)
                     {
                         return;
                     }
@@ -57,8 +56,10 @@ namespace ArchivalPreservation.Core
                     }
                 }
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show("启动失败：" + ex.Message);
+            }
          
         }
 

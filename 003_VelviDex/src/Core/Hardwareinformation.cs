@@ -2,6 +2,7 @@ using System;
 using System.Management;
 using System.Net;
 using System.Net.NetworkInformation;
+using System.Net.Sockets;
 
 namespace VelviDex.Core
 {
@@ -27,7 +28,7 @@ namespace VelviDex.Core
                     // "unknown". With several instances the last one wins.
                     strUserName = MO["UserName"].ToString();
                 }
-                MOC = null; MC = null;
+                MOC.Dispose(); MC.Dispose();
                 return strUserName;
             }
             catch
@@ -56,6 +57,7 @@ namespace VelviDex.Core
                 if (MO["IPEnabled"].ToString() == "True")
                     str1 = MO["MacAddress"].ToString();
             }
+            MOC.Dispose(); MC.Dispose();
             return str1;
         }
 
@@ -84,6 +86,7 @@ namespace VelviDex.Core
                     // Each WMI object is disposed straight after it is read.
                     MO.Dispose();
                 }
+                MOC.Dispose(); MC.Dispose();
                 if (madAddr == null)
                 {
                     return "unknown";
@@ -111,9 +114,8 @@ namespace VelviDex.Core
             try
             {
                 IPHostEntry iPHostEntry = Dns.GetHostEntry(Dns.GetHostName());
-                // Returns the first resolved address whatever its family, so the result may be an
-                // IPv4 address. An empty list throws and gives "unknown".
-                IPAddress iPAddress = iPHostEntry.AddressList[0];
+                // The first resolved IPv6 address; none throws and gives "unknown".
+                IPAddress iPAddress = Array.Find(iPHostEntry.AddressList, a => a.AddressFamily == AddressFamily.InterNetworkV6);
                 szIP = iPAddress.ToString();
                 return szIP;
             }
@@ -161,7 +163,7 @@ namespace VelviDex.Core
                     // last enumerated one wins.
                     strDeviceID = MO.Properties["Model"].Value.ToString();
                 }
-                MOC = null; MC = null;
+                MOC.Dispose(); MC.Dispose();
                 return strDeviceID;
             }
             catch
@@ -190,7 +192,7 @@ namespace VelviDex.Core
                     strProcessorId = MO.Properties["ProcessorId"].Value.ToString();
                 }
 
-                MOC = null; MC = null;
+                MOC.Dispose(); MC.Dispose();
                 return strProcessorId;
             }
             catch
@@ -215,7 +217,7 @@ namespace VelviDex.Core
                 {
                     strSystemType = MO["SystemType"].ToString();
                 }
-                MOC = null; MC = null;
+                MOC.Dispose(); MC.Dispose();
                 return strSystemType;
             }
             catch
@@ -241,7 +243,9 @@ namespace VelviDex.Core
 
                 // This value is always overwritten by the Caption query below whenever that query
                 // returns an instance.
-                foreach (ManagementObject objManagementObject in objOs.Get())
+                using (objOs)
+                using (ManagementObjectCollection results = objOs.Get())
+                foreach (ManagementObject objManagementObject in results)
                 {
 
                     osVersion = objManagementObject["PartComponent"].ToString();
@@ -250,7 +254,9 @@ namespace VelviDex.Core
                 objOs =
                  new ManagementObjectSearcher("root\\CIMV2", "SELECT Caption FROM Win32_OperatingSystem");
 
-                foreach (ManagementObject objManagementObject in objOs.Get())
+                using (objOs)
+                using (ManagementObjectCollection results = objOs.Get())
+                foreach (ManagementObject objManagementObject in results)
                 {
                     // Returns the Caption of the last operating system instance.
                     osVersion = objManagementObject["Caption"].ToString();
@@ -278,7 +284,7 @@ namespace VelviDex.Core
                     // Bytes as a decimal string, for example 8 GiB gives "8589934592".
                     strTotalPhysicalMemory = MO["TotalPhysicalMemory"].ToString();
                 }
-                MOC = null; MC = null;
+                MOC.Dispose(); MC.Dispose();
                 return strTotalPhysicalMemory;
             }
             catch
@@ -306,6 +312,7 @@ namespace VelviDex.Core
                     // "unknown".
                     break;
                 }
+                moc.Dispose(); mc.Dispose();
                 return strid;
             }
             catch

@@ -13,11 +13,12 @@ namespace VelviDex.Core
         {
             get
             {
-                // Resolved on first use and then reused for the life of the process.
+                // Resolved on first use and then reused for the life of the process; only the
+                // final path is stored, so a concurrent first call never sees another value.
                 if (string.IsNullOrEmpty(filename))
                 {
-                    filename = AppDomain.CurrentDomain.BaseDirectory;
-                    int lastStr = filename.Substring(0, filename.Length - 2).LastIndexOf("\\");
+                    string baseDirectory = AppDomain.CurrentDomain.BaseDirectory;
+                    int lastStr = baseDirectory.Substring(0, baseDirectory.Length - 2).LastIndexOf("\\");
                     filename = GetMapPath("/QNptDmp");
                 }
                 return filename;
@@ -116,7 +117,9 @@ namespace VelviDex.Core
 
                     }
 
-                    WriteOperateLog(LogFileName_real, "宝宝VIP", "chengxu", obj.ToString());
+                    // Entries of the same second share a file: one writer at a time.
+                    lock (thisLock)
+                        WriteOperateLog(LogFileName_real, "宝宝VIP", "chengxu", obj.ToString());
                 }
                 catch { }
             }
@@ -153,7 +156,9 @@ namespace VelviDex.Core
 
                     }
 
-                    WriteOperateLogDmp(LogFileName_real, "宝宝VIP", "chengxu", obj.ToString());
+                    // Entries of the same second share a file: one writer at a time.
+                    lock (thisLock)
+                        WriteOperateLogDmp(LogFileName_real, "宝宝VIP", "chengxu", obj.ToString());
                 }
                 catch { }
             }
