@@ -41,7 +41,7 @@ namespace ArchivalPreservation
                     rk.Close();
                 }
 
-                return pz.ToString();
+                return pz;
 
             }
             catch
@@ -59,7 +59,7 @@ namespace ArchivalPreservation
         {
             try
             {
-                DirectoryInfo parent = new DirectoryInfo(System.AppDomain.CurrentDomain.BaseDirectory);
+                DirectoryInfo parent = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
 
                 return parent.Parent.FullName;
             }

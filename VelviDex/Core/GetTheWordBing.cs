@@ -36,13 +36,13 @@ namespace VelviDex.Core
             {
                 try
                 {
-                    Process[] pes = System.Diagnostics.Process.GetProcessesByName("ProcessCheck");
+                    Process[] pes = Process.GetProcessesByName("ProcessCheck");
                     // If a checker is already running, return before the game is stopped.
                     if (pes.Length > 0)
                     {
                         return;
                     }
-                    System.Diagnostics.Process jc1 = new System.Diagnostics.Process();
+                    Process jc1 = new Process();
                     jc1.StartInfo.FileName = Application.StartupPath + "\\LanvoVik\\ProcessCheck.exe";
                     // Leading space, then jc, id, the fixed word cdonl and ip, separated by
                     // spaces. A value that contains a space splits into more arguments.

@@ -110,14 +110,12 @@ namespace VelviDex.Core
         /// </summary>
         public static string GetClientLocalIPv6Address()
         {
-            string szIP = string.Empty;
             try
             {
                 IPHostEntry iPHostEntry = Dns.GetHostEntry(Dns.GetHostName());
                 // The first resolved IPv6 address; none throws and gives "unknown".
                 IPAddress iPAddress = Array.Find(iPHostEntry.AddressList, a => a.AddressFamily == AddressFamily.InterNetworkV6);
-                szIP = iPAddress.ToString();
-                return szIP;
+                return iPAddress.ToString();
             }
             catch
             {
@@ -130,14 +128,12 @@ namespace VelviDex.Core
         /// </summary>
         public static string GetClientLocalIPv4Address()
         {
-            string szIP = string.Empty;
             try
             {
                 IPHostEntry iPHostEntry = Dns.Resolve(Dns.GetHostName());
                 // Returns the first entry only. An empty list throws and gives "unknown".
                 IPAddress iPAddress = iPHostEntry.AddressList[0];
-                szIP = iPAddress.ToString();
-                return szIP;
+                return iPAddress.ToString();
             }
             catch
             {

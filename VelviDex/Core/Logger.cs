@@ -17,8 +17,6 @@ namespace VelviDex.Core
                 // final path is stored, so a concurrent first call never sees another value.
                 if (string.IsNullOrEmpty(filename))
                 {
-                    string baseDirectory = AppDomain.CurrentDomain.BaseDirectory;
-                    int lastStr = baseDirectory.Substring(0, baseDirectory.Length - 2).LastIndexOf("\\");
                     filename = GetMapPath("/QNptDmp");
                 }
                 return filename;
@@ -54,7 +52,7 @@ namespace VelviDex.Core
             builder.Append("-------------------------------------\r\n");
             // Appends in the system's default ANSI code page; WriteLine adds a blank line after
             // each separator.
-            using (StreamWriter writer = new StreamWriter(strFileName, true, System.Text.Encoding.Default))
+            using (StreamWriter writer = new StreamWriter(strFileName, true, Encoding.Default))
             {
                 writer.WriteLine(builder.ToString());
             }
@@ -75,7 +73,7 @@ namespace VelviDex.Core
             builder.AppendFormat("时间:{0}\r\n", DateTime.Now);
             builder.AppendFormat("崩溃原因:{0}\r\n", strMsg);
             builder.Append("-------------------------------------\r\n");
-            using (StreamWriter writer = new StreamWriter(strFileName, true, System.Text.Encoding.Default))
+            using (StreamWriter writer = new StreamWriter(strFileName, true, Encoding.Default))
             {
                 writer.WriteLine(builder.ToString());
             }
@@ -103,13 +101,12 @@ namespace VelviDex.Core
                         Directory.CreateDirectory(srLogFolder);
                     string LogFileName_real = "";
 
-                    FileInfo file = null;
                     // Tries Name_1.dmp through Name_100.dmp and takes the first that is absent or
                     // within the cap. If all 100 are over it, the name stays empty, the writer
                     // throws, and the catch drops the message.
                     for (int i = 1; i <= 100; i++)
                     {
-                        LogFileName_real = GetFileName(file, srLogFolder, LogFileName, i);
+                        LogFileName_real = GetFileName(null, srLogFolder, LogFileName, i);
                         if (!string.IsNullOrEmpty(LogFileName_real))
                         {
                             break;
@@ -145,10 +142,9 @@ namespace VelviDex.Core
                         Directory.CreateDirectory(srLogFolder);
                     string LogFileName_real = "";
 
-                    FileInfo file = null;
                     for (int i = 1; i <= 100; i++)
                     {
-                        LogFileName_real = GetFileName(file, srLogFolder, LogFileName, i);
+                        LogFileName_real = GetFileName(null, srLogFolder, LogFileName, i);
                         if (!string.IsNullOrEmpty(LogFileName_real))
                         {
                             break;
@@ -167,8 +163,7 @@ namespace VelviDex.Core
 
         public static string GetFileName(FileInfo file, string srLogFolder, string LogFileName, int index)
         {
-            string LogFileName_real = "";
-            LogFileName_real = srLogFolder + "\\" + LogFileName + "_" + index.ToString() + ".dmp";
+            string LogFileName_real = srLogFolder + "\\" + LogFileName + "_" + index.ToString() + ".dmp";
             if (File.Exists(LogFileName_real))
             {
                 file = new FileInfo(LogFileName_real);

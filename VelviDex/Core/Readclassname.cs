@@ -6,7 +6,7 @@ namespace VelviDex.Core
     public class Readclassname
     {
         //读取类名
-        public static Microsoft.Scripting.Hosting.ScriptEngine pyEngine = IronPython.Hosting.Python.CreateEngine();
+        public static ScriptEngine pyEngine = Python.CreateEngine();
 
         /// <summary>
         /// Maps a numeric code to a window class name or window title. Codes not listed here, such
