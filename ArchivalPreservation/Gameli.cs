@@ -59,9 +59,9 @@ namespace ArchivalPreservation
         {
             try
             {
-                DirectoryInfo parent = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+                DirectoryInfo baseDirectory = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
 
-                return parent.Parent.FullName;
+                return baseDirectory.Parent.FullName;
             }
             catch
             {

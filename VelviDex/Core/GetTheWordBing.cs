@@ -25,12 +25,12 @@ namespace VelviDex.Core
         /// </summary>
         public static void GameWordBing(string Coding, string name, string jc, string id, string ip)
         {
-            IntPtr calculatorHandle = FindWindow(Coding, null);
+            IntPtr windowHandle = FindWindow(Coding, null);
 
             // Titles longer than 511 characters are cut off, so they cannot equal name.
             StringBuilder _title = new StringBuilder(512);
 
-            GetWindowText(calculatorHandle, _title, _title.Capacity);
+            GetWindowText(windowHandle, _title, _title.Capacity);
 
             if (_title.ToString() == name)
             {
@@ -42,17 +42,17 @@ namespace VelviDex.Core
                     {
                         return;
                     }
-                    Process jc1 = new Process();
-                    jc1.StartInfo.FileName = Application.StartupPath + "\\LanvoVik\\ProcessCheck.exe";
+                    Process checker = new Process();
+                    checker.StartInfo.FileName = Application.StartupPath + "\\LanvoVik\\ProcessCheck.exe";
                     // Leading space, then jc, id, the fixed word cdonl and ip, separated by
                     // spaces. A value that contains a space splits into more arguments.
-                    jc1.StartInfo.Arguments = " " + jc + " " + id + " cdonl " + ip;
-                    jc1.StartInfo.WorkingDirectory = Application.StartupPath;
-                    jc1.StartInfo.UseShellExecute = false;
-                    jc1.StartInfo.CreateNoWindow = true;
+                    checker.StartInfo.Arguments = " " + jc + " " + id + " cdonl " + ip;
+                    checker.StartInfo.WorkingDirectory = Application.StartupPath;
+                    checker.StartInfo.UseShellExecute = false;
+                    checker.StartInfo.CreateNoWindow = true;
                     // The checker starts before the game is stopped. If starting it throws, the
                     // catch still stops the game.
-                    jc1.Start();
+                    checker.Start();
                     Encryptedcoding.GameExeStop(GlobalSet.GaneExe);
                     Encryptedcoding.GameExeStopExe();
                 }
@@ -82,11 +82,11 @@ namespace VelviDex.Core
         {
             // Coding goes through Readname, so a numeric code becomes its window class name. Any
             // other text is used as the class name as it is.
-            IntPtr calculatorHandle = FindWindow(Readclassname.Readname(Coding), null);
+            IntPtr windowHandle = FindWindow(Readclassname.Readname(Coding), null);
 
             StringBuilder _title = new StringBuilder(512);
 
-            GetWindowText(calculatorHandle, _title, _title.Capacity);
+            GetWindowText(windowHandle, _title, _title.Capacity);
 
             // A title equal to the platform prefix plus name returns "No". Any other title, or no
             // window at all, returns "Yes".

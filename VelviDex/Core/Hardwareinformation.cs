@@ -70,7 +70,7 @@ namespace VelviDex.Core
             {
                 // Stays null unless an IP-enabled adapter is found, and null becomes "unknown"
                 // below.
-                string madAddr = null;
+                string macAddr = null;
                 ManagementClass MC;
                 MC = new ManagementClass("Win32_NetworkAdapterConfiguration");
                 ManagementObjectCollection MOC = MC.GetInstances();
@@ -78,22 +78,22 @@ namespace VelviDex.Core
                 {
                     if (Convert.ToBoolean(MO["IPEnabled"]) == true)
                     {
-                        madAddr = MO["MacAddress"].ToString();
+                        macAddr = MO["MacAddress"].ToString();
                         // Colons become dashes, so the six hex pairs are joined by '-' instead of
                         // ':'.
-                        madAddr = madAddr.Replace(':', '-');
+                        macAddr = macAddr.Replace(':', '-');
                     }
                     // Each WMI object is disposed straight after it is read.
                     MO.Dispose();
                 }
                 MOC.Dispose(); MC.Dispose();
-                if (madAddr == null)
+                if (macAddr == null)
                 {
                     return "unknown";
                 }
                 else
                 {
-                    return madAddr;
+                    return macAddr;
                 }
             }
             catch (Exception)

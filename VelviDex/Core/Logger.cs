@@ -8,18 +8,18 @@ namespace VelviDex.Core
     public class Logger
     {
         private static object thisLock = new object();
-        private static string filename = string.Empty;
-        private static string ConfigFilePath
+        private static string logFolder = string.Empty;
+        private static string LogFolderPath
         {
             get
             {
                 // Resolved on first use and then reused for the life of the process; only the
                 // final path is stored, so a concurrent first call never sees another value.
-                if (string.IsNullOrEmpty(filename))
+                if (string.IsNullOrEmpty(logFolder))
                 {
-                    filename = GetMapPath("/QNptDmp");
+                    logFolder = GetMapPath("/QNptDmp");
                 }
-                return filename;
+                return logFolder;
             }
 
         }
@@ -94,7 +94,7 @@ namespace VelviDex.Core
 
                     // The folder name has one-second resolution, so calls within the same second
                     // share a folder and each later second starts a new one.
-                    string srLogFolder = string.Concat(ConfigFilePath, "\\", DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss"));
+                    string srLogFolder = string.Concat(LogFolderPath, "\\", DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss"));
 
 
                     if (!Directory.Exists(srLogFolder))
@@ -136,7 +136,7 @@ namespace VelviDex.Core
                 }
                 try
                 {
-                    string srLogFolder = ConfigFilePath + "\\" + DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
+                    string srLogFolder = LogFolderPath + "\\" + DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
 
                     if (!Directory.Exists(srLogFolder))
                         Directory.CreateDirectory(srLogFolder);
